@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Asphalt : MonoBehaviour
+{
+    public void SetMaterial(Material material)
+    {
+        GetComponent<Renderer>().material = material;
+    }
+}
