@@ -16,7 +16,7 @@ EnvironmentHandler handler = new()
     CurrentMission = int.Parse(args[^1]),
     environmentSettings = new EnvironmentSettings[4]
 };
-for (int i = 0; i < 4; i++)
+for (int i = 0; i < handler.environmentSettings.Length; i++)
 {
     handler.environmentSettings[i] = new()
     {
